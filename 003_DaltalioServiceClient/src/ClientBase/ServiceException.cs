@@ -1,0 +1,30 @@
+using System;
+
+namespace Daltalio.ServiceClient.ClientBase
+{
+    /// <summary>
+    /// Carries a Type so callers can branch on not-found, unauthorized or unknown without parsing
+    /// the message.
+    /// </summary>
+    public class ServiceException : Exception
+    {
+        public ServiceExceptionType Type { get; }
+
+        public ServiceException(ServiceExceptionType type, string message)
+            : base(message)
+        {
+            Type = type;
+        }
+    }
+
+    public enum ServiceExceptionType
+    {
+        NotFound,
+        /// <summary>
+        /// Not raised by the base client; a 401 maps to Unauthorized.
+        /// </summary>
+        InvalidToken,
+        Unauthorized,
+        Unknown
+    }
+}
