@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
@@ -101,10 +102,15 @@ namespace Daltalio.ServiceClient.ClientBase
                 task = await func();
                 SynchronizationContext.SetSynchronizationContext(originalContext);
             }
+            catch (HttpRequestException e) when (IsConnectionFailure(e))
+            {
+                // A refused connection or an unknown host is reported as Connection.
+                throw new ServiceException(ServiceExceptionType.Connection, "Could not connect to the server");
+            }
             catch
             {
-                // Any transport failure, including timeouts and bad URLs, is reported as Unknown
-                // and the original exception is dropped.
+                // Any other transport failure, including timeouts and bad URLs, is reported as
+                // Unknown and the original exception is dropped.
                 throw new ServiceException(ServiceExceptionType.Unknown, "Unknown exception occured");
             }
 
@@ -129,6 +135,19 @@ namespace Daltalio.ServiceClient.ClientBase
 
             // Example: a 500 reply gives the message "(InternalServerError/500)".
             throw new ServiceException(ServiceExceptionType.Unknown, $"The HTTP status code of the response was not expected ({status}/{(int)status}).");
+        }
+
+        private static bool IsConnectionFailure(Exception e)
+        {
+            for (var inner = e.InnerException; inner != null; inner = inner.InnerException)
+            {
+                if (inner is SocketException || inner is WebException web
+                    && (web.Status == WebExceptionStatus.ConnectFailure || web.Status == WebExceptionStatus.NameResolutionFailure))
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         private static string GetRequestUrl(string methodName, object queryParameters)

@@ -3,7 +3,7 @@ using System;
 namespace Daltalio.ServiceClient.ClientBase
 {
     /// <summary>
-    /// Carries a Type so callers can branch on not-found, unauthorized or unknown without parsing
+    /// Carries a Type so callers can branch on not-found, unauthorized, connection or unknown without parsing
     /// the message.
     /// </summary>
     public class ServiceException : Exception
@@ -25,6 +25,10 @@ namespace Daltalio.ServiceClient.ClientBase
         /// </summary>
         InvalidToken,
         Unauthorized,
+        /// <summary>
+        /// The server could not be reached: a refused connection or an unknown host.
+        /// </summary>
+        Connection,
         Unknown
     }
 }
