@@ -24,7 +24,8 @@ namespace Daltalio.Office.Shared.Forms
         {
             Default,
             InvalidCredentials,
-            ConnectionError
+            ConnectionError,
+            UnknownError
         }
 
         public SignInForm(string formTitle, DaltalioSettings settings, string password, SignInState state)
@@ -71,6 +72,10 @@ namespace Daltalio.Office.Shared.Forms
                     break;
                 case SignInState.InvalidCredentials:
                     labelError.Text = "Invalid credentials. Please try entering your password again";
+                    labelError.Visible = true;
+                    break;
+                case SignInState.UnknownError:
+                    labelError.Text = "Could not sign in because of an unexpected error. Please try again.";
                     labelError.Visible = true;
                     break;
             }

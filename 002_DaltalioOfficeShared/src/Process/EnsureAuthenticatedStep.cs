@@ -138,7 +138,7 @@ namespace Daltalio.Office.Shared.Process
                     {
                         // Connection failures get their own message; every other service error is
                         // shown as unknown.
-                        initialState = e.Type == ServiceExceptionType.Connection ? SignInForm.SignInState.FailedToConnectError : SignInForm.SignInState.UnknownError;
+                        initialState = e.Type == ServiceExceptionType.Connection ? SignInForm.SignInState.ConnectionError : SignInForm.SignInState.UnknownError;
                         initialPassword = password;
                     }
                     finally
