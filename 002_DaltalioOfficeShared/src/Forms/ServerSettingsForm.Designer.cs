@@ -74,7 +74,7 @@ namespace Daltalio.Office.Shared.Forms
                 System.Drawing.GraphicsUnit.Pixel);
             panel2.Location = new System.Drawing.Point(0, 0);
             panel2.Name = "panel2";
-            panel2.Size = new System.Drawing.Size(350, 490);
+            panel2.Size = new System.Drawing.Size(350, 530);
             panel2.TabIndex = 11;
             // 
             // buttonOk
@@ -84,7 +84,7 @@ namespace Daltalio.Office.Shared.Forms
             buttonOk.FlatAppearance.BorderSize = 0;
             buttonOk.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             buttonOk.ForeColor = System.Drawing.Color.White;
-            buttonOk.Location = new System.Drawing.Point(28, 435);
+            buttonOk.Location = new System.Drawing.Point(28, 475);
             buttonOk.Name = "buttonOk";
             buttonOk.Size = new System.Drawing.Size(289, 32);
             buttonOk.TabIndex = 5;
@@ -114,7 +114,7 @@ namespace Daltalio.Office.Shared.Forms
             // labelTenant
             // 
             labelTenant.AutoSize = true;
-            labelTenant.Location = new System.Drawing.Point(24, 139);
+            labelTenant.Location = new System.Drawing.Point(24, 147);
             labelTenant.Name = "labelTenant";
             labelTenant.Size = new System.Drawing.Size(100, 19);
             labelTenant.TabIndex = 21;
@@ -124,7 +124,7 @@ namespace Daltalio.Office.Shared.Forms
             // 
             textTenant.Cursor = System.Windows.Forms.Cursors.IBeam;
             textTenant.Font = new System.Drawing.Font("Segoe UI", 12F);
-            textTenant.Location = new System.Drawing.Point(27, 163);
+            textTenant.Location = new System.Drawing.Point(27, 171);
             textTenant.Name = "textTenant";
             textTenant.PasswordChar = '\0';
             textTenant.Size = new System.Drawing.Size(290, 32);
@@ -133,7 +133,7 @@ namespace Daltalio.Office.Shared.Forms
             // labelDocumentType
             // 
             labelDocumentType.AutoSize = true;
-            labelDocumentType.Location = new System.Drawing.Point(24, 211);
+            labelDocumentType.Location = new System.Drawing.Point(24, 227);
             labelDocumentType.Name = "labelDocumentType";
             labelDocumentType.Size = new System.Drawing.Size(100, 19);
             labelDocumentType.TabIndex = 22;
@@ -143,7 +143,7 @@ namespace Daltalio.Office.Shared.Forms
             // 
             textDocumentType.Cursor = System.Windows.Forms.Cursors.IBeam;
             textDocumentType.Font = new System.Drawing.Font("Segoe UI", 12F);
-            textDocumentType.Location = new System.Drawing.Point(27, 235);
+            textDocumentType.Location = new System.Drawing.Point(27, 251);
             textDocumentType.Name = "textDocumentType";
             textDocumentType.PasswordChar = '\0';
             textDocumentType.Size = new System.Drawing.Size(290, 32);
@@ -152,7 +152,7 @@ namespace Daltalio.Office.Shared.Forms
             // labelDefinitionType
             // 
             labelDefinitionType.AutoSize = true;
-            labelDefinitionType.Location = new System.Drawing.Point(24, 283);
+            labelDefinitionType.Location = new System.Drawing.Point(24, 307);
             labelDefinitionType.Name = "labelDefinitionType";
             labelDefinitionType.Size = new System.Drawing.Size(100, 19);
             labelDefinitionType.TabIndex = 23;
@@ -162,7 +162,7 @@ namespace Daltalio.Office.Shared.Forms
             // 
             textDefinitionType.Cursor = System.Windows.Forms.Cursors.IBeam;
             textDefinitionType.Font = new System.Drawing.Font("Segoe UI", 12F);
-            textDefinitionType.Location = new System.Drawing.Point(27, 307);
+            textDefinitionType.Location = new System.Drawing.Point(27, 331);
             textDefinitionType.Name = "textDefinitionType";
             textDefinitionType.PasswordChar = '\0';
             textDefinitionType.Size = new System.Drawing.Size(290, 32);
@@ -171,7 +171,7 @@ namespace Daltalio.Office.Shared.Forms
             // labelWorkflowType
             // 
             labelWorkflowType.AutoSize = true;
-            labelWorkflowType.Location = new System.Drawing.Point(24, 355);
+            labelWorkflowType.Location = new System.Drawing.Point(24, 387);
             labelWorkflowType.Name = "labelWorkflowType";
             labelWorkflowType.Size = new System.Drawing.Size(100, 19);
             labelWorkflowType.TabIndex = 24;
@@ -181,7 +181,7 @@ namespace Daltalio.Office.Shared.Forms
             // 
             textWorkflowType.Cursor = System.Windows.Forms.Cursors.IBeam;
             textWorkflowType.Font = new System.Drawing.Font("Segoe UI", 12F);
-            textWorkflowType.Location = new System.Drawing.Point(27, 379);
+            textWorkflowType.Location = new System.Drawing.Point(27, 411);
             textWorkflowType.Name = "textWorkflowType";
             textWorkflowType.PasswordChar = '\0';
             textWorkflowType.Size = new System.Drawing.Size(290, 32);
@@ -224,7 +224,7 @@ namespace Daltalio.Office.Shared.Forms
             // ServerSettingsForm
             // 
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            ClientSize = new System.Drawing.Size(350, 490);
+            ClientSize = new System.Drawing.Size(350, 530);
             Controls.Add(panel2);
             FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             Name = "ServerSettingsForm";
