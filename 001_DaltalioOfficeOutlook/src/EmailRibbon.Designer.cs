@@ -244,6 +244,18 @@ namespace Daltalio.Office.Outlook
 
         #endregion
 
+        internal RibbonButton buttonArchiveEmail;
+        internal RibbonButton buttonArchiveAttachments;
+        internal RibbonButton buttonSignAttachments;
+        internal RibbonButton buttonSettings;
+        internal RibbonButton buttonHistory;
+        internal RibbonButton buttonHelp;
+        internal RibbonButton buttonArchiveEmail2;
+        internal RibbonButton buttonArchiveAttachments2;
+        internal RibbonButton buttonSignAttachments2;
+        internal RibbonButton buttonSettings2;
+        internal RibbonButton buttonHistory2;
+        internal RibbonButton buttonHelp2;
         internal RibbonGroup group1;
         internal RibbonGroup group2;
         internal RibbonGroup group3;

@@ -12,6 +12,23 @@ namespace Daltalio.Office.Outlook
 {
     public partial class EmailRibbon
     {
+        /// <summary>
+        /// Sets the buttons for the window the ribbon is shown in; an explorer's buttons follow
+        /// its selection.
+        /// </summary>
+        private void EmailRibbon_Load(object sender, RibbonUIEventArgs e)
+        {
+            if (Context is Inspector inspector)
+            {
+                InitializeButtonsForInspector(inspector);
+            }
+            else if (Context is Explorer explorer)
+            {
+                InitializeButtonsForExplorer(explorer);
+                explorer.SelectionChange += () => InitializeButtonsForExplorer(explorer);
+            }
+        }
+
         private void buttonArchiveEmail_Click(object sender, RibbonControlEventArgs e)
         {
             MailItem _mailItem = GetMailItem(e);
