@@ -100,6 +100,12 @@ namespace Daltalio.Tests
 
         private static readonly string Folder = Path.Combine(Path.GetTempPath(), "daltalio-tests-" + Guid.NewGuid().ToString("N"));
 
+        static Ui()
+        {
+            // Before any test reaches the add-in's file services, which read the folder once.
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Folder);
+        }
+
         /// <summary>
         /// A context with the add-in's own file services, kept out of the user's folder in an
         /// empty folder of this test run.
@@ -111,7 +117,6 @@ namespace Daltalio.Tests
                 Directory.Delete(Folder, true);
             }
             Directory.CreateDirectory(Folder);
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Folder);
             return NewContextInFolder();
         }
 

@@ -3,8 +3,8 @@ using System;
 namespace Daltalio.ServiceClient.ClientBase
 {
     /// <summary>
-    /// Carries a Type so callers can branch on not-found, unauthorized, connection or unknown without parsing
-    /// the message.
+    /// Carries a Type so callers can branch on not-found, unauthorized, connection or unknown
+    /// without parsing the message.
     /// </summary>
     public class ServiceException : Exception
     {
