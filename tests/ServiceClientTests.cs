@@ -1,27 +1,17 @@
-using System;
 using System.Text;
 using Daltalio.ServiceClient;
 using Daltalio.ServiceClient.ClientBase;
-using DaltalioServer;
 using Xunit;
 
 namespace Daltalio.Tests
 {
-    public class ServiceClientTests : IDisposable
+    public class ServiceClientTests : ServerTest
     {
-        private readonly StandInServer server;
         private readonly DaltalioServiceClient client;
 
         public ServiceClientTests()
         {
-            string url;
-            (server, url) = TestServer.Start();
             client = new DaltalioServiceClient(url);
-        }
-
-        public void Dispose()
-        {
-            server.Stop();
         }
 
         [Fact]

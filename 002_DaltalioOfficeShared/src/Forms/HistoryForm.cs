@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Windows.Forms;
 using Daltalio.Office.Shared.History.Service;
 using Daltalio.Office.Shared.Util;
@@ -7,7 +6,8 @@ using Daltalio.Office.Shared.Util;
 namespace Daltalio.Office.Shared.Forms
 {
     /// <summary>
-    /// Lists past operations, newest first, with a link to each uploaded file.
+    /// Lists past operations in the service's order, newest first, with a link to each uploaded
+    /// file.
     /// </summary>
     public partial class HistoryForm : Form
     {
@@ -15,7 +15,7 @@ namespace Daltalio.Office.Shared.Forms
         {
             InitializeComponent();
             labelEmpty.Visible = historyService.GetItemsCount() == 0;
-            foreach (var item in historyService.GetItems().OrderByDescending(i => i.Timestamp))
+            foreach (var item in historyService.GetItems())
             {
                 itemsPanel.Controls.Add(new Label
                 {
@@ -24,7 +24,7 @@ namespace Daltalio.Office.Shared.Forms
                     AutoSize = true,
                     Margin = new Padding(3, 12, 3, 3),
                 });
-                foreach (var file in item.Files ?? new History.HistoryItemFile[0])
+                foreach (var file in item.Files)
                 {
                     var link = new LinkLabel { Text = FileNameUtil.Truncate(file.FileName), AutoSize = true };
                     link.LinkClicked += (_, __) => System.Diagnostics.Process.Start(file.Url);
