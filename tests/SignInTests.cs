@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Daltalio.Office.Shared.Forms;
 using Daltalio.Office.Shared.Process;
+using Daltalio.Office.Shared.Settings;
 using Daltalio.ServiceClient;
 using Xunit;
 
@@ -64,6 +65,19 @@ namespace Daltalio.Tests
             Assert.StartsWith("Could not connect", error);
             Assert.False(result.IsAuthenticated);
             Assert.Null(context.SettingsService.Load().AuthToken);
+        }
+
+        [Fact]
+        public void SettingsWithNoServerOfferTheDefaultServer()
+        {
+            ServerOption server = null;
+            Ui.Run(() =>
+            {
+                using var form = new SignInForm("Daltalio", new DaltalioSettings(), "", SignInForm.SignInState.Default);
+                server = form.Server;
+            });
+
+            Assert.Same(ServerOptions.DefaultOption, server);
         }
 
         [Fact]

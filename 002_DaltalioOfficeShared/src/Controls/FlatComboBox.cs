@@ -101,7 +101,7 @@ namespace Daltalio.Office.Shared.Controls
             var borderPen = GetBorderPen();
 
             // Width - 1 and Height - 1 keep the one-pixel pen stroke inside the client area.
-            var borderPath = RoundedRectangle.Create(0, 0, Width - 1, Height - 1, FlatStyle.BorderRadius);
+            using var borderPath = RoundedRectangle.Create(0, 0, Width - 1, Height - 1, FlatStyle.BorderRadius);
 
             g.SmoothingMode = SmoothingMode.AntiAlias;
             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.High;

@@ -126,7 +126,7 @@ namespace Daltalio.Office.Shared.Forms
                 server = ServerOptions.MakeCustomOption();
             }
 
-            var serverSettings = new ServerSettingsForm(server);
+            using var serverSettings = new ServerSettingsForm(server);
             var confirm = serverSettings.ShowDialog() == DialogResult.OK;
 
             // Only OK saves. The settings are reloaded above rather than cached, so changes stored

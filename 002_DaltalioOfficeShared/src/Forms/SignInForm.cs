@@ -49,17 +49,18 @@ namespace Daltalio.Office.Shared.Forms
         private void InitializeServerSelectComponent(DaltalioSettings settings)
         {
             // Presets come first. A stored custom server is not among them, so it is appended so
-            // that the selection below has a matching item.
+            // that the selection below has a matching item. Settings with no server select the
+            // default option, so the form always confirms a server.
             comboServer.Items.AddRange(ServerOptions.AllOptions.ToArray());
             comboServer.DisplayMember = "Label";
 
-            if (settings.Server.Code == "CUSTOM")
+            if (settings.Server?.Code == "CUSTOM")
             {
                 comboServer.Items.Add(settings.Server);
             }
 
             textLogin.Text = settings.Login;
-            comboServer.SelectedItem = settings.Server;
+            comboServer.SelectedItem = settings.Server ?? ServerOptions.DefaultOption;
         }
 
         private void InitializeErrorMessageComponent(SignInState state)

@@ -148,6 +148,8 @@ namespace Daltalio.Office.Shared.Process
                         progress.Close(synchronizationContext);
                     }
                 }
+                // A closed modal dialog is only hidden, so it is released on the UI thread.
+                synchronizationContext.Send(_ => signInForm.Dispose(), null);
             }
             return result;
         }

@@ -113,6 +113,8 @@ namespace Daltalio.Office.Shared.Util
                     // The controls are removed from their parent before disposal, and the fields
                     // are nulled so that Show can create them again.
                     errorLabel.Parent.Controls.Remove(errorLabel);
+                    // The label does not own the font that Show made for it.
+                    errorLabel.Font.Dispose();
                     errorLabel.Dispose();
                     errorLabel = null;
                 }
