@@ -1,6 +1,8 @@
 using System.Text;
+using System.Threading.Tasks;
 using Daltalio.ServiceClient;
 using Daltalio.ServiceClient.ClientBase;
+using Daltalio.ServiceClient.Dto;
 using Xunit;
 
 namespace Daltalio.Tests
@@ -45,6 +47,29 @@ namespace Daltalio.Tests
 
             var document = client.CreatePdfDocument(token, upload.File.Id, "hello", "d_default", "wf_archive", "ext");
             Assert.True(server.Documents.ContainsKey(document.Id));
+        }
+
+        /// <summary>
+        /// The upload call with form fields beside the file, which the base class also sends.
+        /// </summary>
+        private class UploadWithFields : DaltalioServiceClient
+        {
+            public UploadWithFields(string url) : base(url) { }
+
+            public Task<ResponseFilesUpload> Upload(string token, object fields)
+            {
+                var file = new FormFile { ParamName = "file", FileName = "a.txt", Data = new byte[] { 1 } };
+                return MakeFormPostCallAsync<ResponseFilesUpload>("files/saveFile", new[] { file }, fields, new { token });
+            }
+        }
+
+        [Fact]
+        public async Task NullFormFieldIsSentEmpty()
+        {
+            var token = client.SignIn(TestServer.User, TestServer.Password, "default").Token;
+
+            var upload = await new UploadWithFields(url).Upload(token, new { note = (string)null });
+            Assert.Equal("a.txt", upload.File.Originalname);
         }
 
         [Fact]

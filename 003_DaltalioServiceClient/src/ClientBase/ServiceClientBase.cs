@@ -123,6 +123,8 @@ namespace Daltalio.ServiceClient.ClientBase
                 return task;
             }
 
+            task.Dispose();
+
             if (status == HttpStatusCode.NotFound)
             {
                 throw new ServiceException(ServiceExceptionType.NotFound, "Not found");
@@ -182,7 +184,7 @@ namespace Daltalio.ServiceClient.ClientBase
         protected async Task<T> MakeGetCallAsync<T>(string methodName, object queryParameters = null)
         {
             var requestUrl = GetRequestUrl(methodName, queryParameters);
-            var response = await ExecuteRequest(() => httpClient.GetAsync(requestUrl));
+            using var response = await ExecuteRequest(() => httpClient.GetAsync(requestUrl));
             return await ReadContentAsync<T>(response.Content);
         }
 
@@ -190,13 +192,13 @@ namespace Daltalio.ServiceClient.ClientBase
         {
             var request = MakeFormDataRequest(files, parameters);
             var requestUrl = GetRequestUrl(methodName, queryParameters);
-            var response = await ExecuteRequest(() => httpClient.PostAsync(requestUrl, request));
+            using var response = await ExecuteRequest(() => httpClient.PostAsync(requestUrl, request));
             return await ReadContentAsync<T>(response.Content);
         }
 
         /// <summary>
         /// Files are added before fields. A null files argument throws, and a null field value is
-        /// given to StringContent as null.
+        /// sent as an empty field.
         /// </summary>
         private MultipartFormDataContent MakeFormDataRequest(IEnumerable<FormFile> files, object parameters)
         {
@@ -212,7 +214,7 @@ namespace Daltalio.ServiceClient.ClientBase
 
             foreach (var p in dict)
             {
-                content.Add(new StringContent(p.Value?.ToString()), p.Key);
+                content.Add(new StringContent(p.Value?.ToString() ?? ""), p.Key);
             }
 
             return content;
@@ -222,7 +224,7 @@ namespace Daltalio.ServiceClient.ClientBase
         {
             var request = MakeJsonRequest(parameters);
             var requestUrl = GetRequestUrl(methodName, queryParameters);
-            var response = await ExecuteRequest(() => httpClient.PostAsync(requestUrl, request));
+            using var response = await ExecuteRequest(() => httpClient.PostAsync(requestUrl, request));
             return await ReadContentAsync<T>(response.Content);
         }
 
