@@ -170,14 +170,19 @@ namespace Daltalio.Office.Outlook
         }
 
         /// <summary>
-        /// Empty selection wins over the attachment check; an empty string clears the tooltip when
-        /// the buttons are usable.
+        /// An empty or multiple selection wins over the attachment check; an empty string clears
+        /// the tooltip when the buttons are usable.
         /// </summary>
         private static string GetAttachmentsTooltip(int selectedItemsCount, bool hasAttachments)
         {
             if (selectedItemsCount == 0)
             {
                 return NoEmailsTip;
+            }
+
+            if (selectedItemsCount > 1)
+            {
+                return MultipleEmailsTip;
             }
 
             return hasAttachments
