@@ -84,14 +84,14 @@ namespace Daltalio.Office.Shared.Controls
         {
             // The inner box is inset by one border pixel plus padding on each side; at width 100
             // it gets 100 - 2*(1+4) = 90 and sits at x = 5.
-            comboBox.Width = Width - 2 * (1 + FlatStyle.PaddingX);
-            comboBox.Height = Height - 2 * (1 + FlatStyle.PaddingY);
-            comboBox.Left = 1 + FlatStyle.PaddingX;
-            comboBox.Top = 1 + FlatStyle.PaddingY;
+            comboBox.Width = Width - 2 * (FlatStyle.BorderWidth + FlatStyle.PaddingX);
+            comboBox.Height = Height - 2 * (FlatStyle.BorderWidth + FlatStyle.PaddingY);
+            comboBox.Left = FlatStyle.BorderWidth + FlatStyle.PaddingX;
+            comboBox.Top = FlatStyle.BorderWidth + FlatStyle.PaddingY;
 
             // A ComboBox picks its own height from its font, so the outer height is recomputed
             // from the inner one; this also raises SizeChanged once more.
-            Height = comboBox.Height + 2 * (1 + FlatStyle.PaddingY);
+            Height = comboBox.Height + 2 * (FlatStyle.BorderWidth + FlatStyle.PaddingY);
         }
 
         private void DrawBorders(Graphics g)

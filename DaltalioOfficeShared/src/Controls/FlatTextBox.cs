@@ -75,14 +75,14 @@ namespace Daltalio.Office.Shared.Controls
 
         private void AdjustSizes()
         {
-            textBox.Width = Width - 2 * (1 + FlatStyle.PaddingX);
-            textBox.Height = Height - 2 * (1 + FlatStyle.PaddingY);
-            textBox.Left = 1 + FlatStyle.PaddingX;
-            textBox.Top = 1 + FlatStyle.PaddingY;
+            textBox.Width = Width - 2 * (FlatStyle.BorderWidth + FlatStyle.PaddingX);
+            textBox.Height = Height - 2 * (FlatStyle.BorderWidth + FlatStyle.PaddingY);
+            textBox.Left = FlatStyle.BorderWidth + FlatStyle.PaddingX;
+            textBox.Top = FlatStyle.BorderWidth + FlatStyle.PaddingY;
 
             // A borderless single-line TextBox keeps a font-based height, so the outer height
             // follows it.
-            Height = textBox.Height + 2 * (1 + FlatStyle.PaddingY);
+            Height = textBox.Height + 2 * (FlatStyle.BorderWidth + FlatStyle.PaddingY);
         }
 
         private void DrawBorders(Graphics g)

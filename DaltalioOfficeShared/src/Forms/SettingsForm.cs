@@ -34,7 +34,7 @@ namespace Daltalio.Office.Shared.Forms
             // Signed-in status rests only on the stored token being non-empty. The token is not
             // checked against the server here.
             var isValidAuth = !string.IsNullOrEmpty(settings.AuthToken);
-            var isCustomServer = settings.Server.Code == "CUSTOM";
+            var isCustomServer = settings.Server.Code == ServerOptions.CustomServerCode;
 
             buttonSignIn.Visible = !isValidAuth;
 
@@ -121,7 +121,7 @@ namespace Daltalio.Office.Shared.Forms
             var server = settings.Server;
             // A stored custom server is edited in place. Otherwise the dialog starts from a fresh
             // custom option rather than a preset region.
-            if (server.Code != "CUSTOM")
+            if (server.Code != ServerOptions.CustomServerCode)
             {
                 server = ServerOptions.MakeCustomOption();
             }

@@ -54,7 +54,7 @@ namespace Daltalio.Office.Shared.Forms
             comboServer.Items.AddRange(ServerOptions.AllOptions.ToArray());
             comboServer.DisplayMember = "Label";
 
-            if (settings.Server?.Code == "CUSTOM")
+            if (settings.Server?.Code == ServerOptions.CustomServerCode)
             {
                 comboServer.Items.Add(settings.Server);
             }
