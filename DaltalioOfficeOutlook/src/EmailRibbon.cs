@@ -31,23 +31,23 @@ namespace Daltalio.Office.Outlook
 
         private void buttonArchiveEmail_Click(object sender, RibbonControlEventArgs e)
         {
-            MailItem _mailItem = GetMailItem(e);
+            MailItem mailItem = GetMailItem(e);
 
-            if (_mailItem != null)
+            if (mailItem != null)
             {
-                new ArchiveEmailProcess(Globals.ThisAddIn.Context, _mailItem).Start();
+                new ArchiveEmailProcess(Globals.ThisAddIn.Context, mailItem).Start();
             }
         }
 
         private void buttonArchiveAttachments_Click(object sender, RibbonControlEventArgs e)
         {
-            MailItem _mailItem = GetMailItem(e);
+            MailItem mailItem = GetMailItem(e);
 
-            if (_mailItem != null)
+            if (mailItem != null)
             {
                 // The same handler serves both the reading-view and mail-view buttons, as both are
                 // wired to it in the designer.
-                var attachments = GetAttachments(_mailItem.Attachments);
+                var attachments = GetAttachments(mailItem.Attachments);
             
                 new ArchiveAttachmentsProcess(Globals.ThisAddIn.Context, attachments.ToArray()).Start();
             }
@@ -55,11 +55,11 @@ namespace Daltalio.Office.Outlook
 
         private void buttonSignAttachments_Click(object sender, RibbonControlEventArgs e)
         {
-            MailItem _mailItem = GetMailItem(e);
+            MailItem mailItem = GetMailItem(e);
 
-            if (_mailItem != null)
+            if (mailItem != null)
             {
-                var attachments = GetAttachments(_mailItem.Attachments);
+                var attachments = GetAttachments(mailItem.Attachments);
 
                 new SignAttachmentsProcess(Globals.ThisAddIn.Context, attachments.ToArray()).Start();
             }
@@ -94,14 +94,14 @@ namespace Daltalio.Office.Outlook
             {
                 // Zero and multiple selections are reported to the user and yield null, so click
                 // handlers only act on exactly one item.
-                var selectedItems = explorer.Selection.Count;
-                if (selectedItems == 0)
+                var selectedItemsCount = explorer.Selection.Count;
+                if (selectedItemsCount == 0)
                 {
                     MessageBox.Show(NoEmailsTip, "Daltalio", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return null;
                 }
 
-                if (selectedItems > 1)
+                if (selectedItemsCount > 1)
                 {
                     MessageBox.Show("Multiple email items selected", "Daltalio", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return null;

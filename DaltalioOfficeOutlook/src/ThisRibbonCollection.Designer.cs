@@ -7,7 +7,7 @@ namespace Daltalio.Office.Outlook
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "16.0.0.0")]
     internal sealed class ThisRibbonCollection : Microsoft.Office.Tools.Ribbon.RibbonCollectionBase
     {
-        internal EmailRibbon Ribbon1
+        internal EmailRibbon EmailRibbon
         {
             get { return GetRibbon<EmailRibbon>(); }
         }

@@ -92,14 +92,14 @@ namespace Daltalio.ServiceClient.ClientBase
 
         private async Task<HttpResponseMessage> ExecuteRequest(Func<Task<HttpResponseMessage>> func)
         {
-            HttpResponseMessage task;
+            HttpResponseMessage response;
 
             try
             {
                 // Restores the captured context after the await, because the continuation may
                 // resume without it.
                 var originalContext = SynchronizationContext.Current;
-                task = await func();
+                response = await func();
                 SynchronizationContext.SetSynchronizationContext(originalContext);
             }
             catch (HttpRequestException e) when (IsConnectionFailure(e))
@@ -114,16 +114,16 @@ namespace Daltalio.ServiceClient.ClientBase
                 throw new ServiceException(ServiceExceptionType.Unknown, "Unknown exception occured");
             }
 
-            var status = task.StatusCode;
+            var status = response.StatusCode;
 
             // Only 200 counts as success; other 2xx codes such as 201 or 204 fall through to the
             // Unknown error.
             if (status == HttpStatusCode.OK)
             {
-                return task;
+                return response;
             }
 
-            task.Dispose();
+            response.Dispose();
 
             if (status == HttpStatusCode.NotFound)
             {
@@ -207,9 +207,9 @@ namespace Daltalio.ServiceClient.ClientBase
 
             // Each file becomes a byte part under its parameter name, carrying its file name for
             // the server.
-            foreach (var settingsFile in files)
+            foreach (var file in files)
             {
-                content.Add(new ByteArrayContent(settingsFile.Data), settingsFile.ParamName, settingsFile.FileName);
+                content.Add(new ByteArrayContent(file.Data), file.ParamName, file.FileName);
             }
 
             foreach (var p in dict)

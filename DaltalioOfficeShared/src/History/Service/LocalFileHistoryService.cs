@@ -43,7 +43,7 @@ namespace Daltalio.Office.Shared.History.Service
 
         public void PushItem(HistoryItem item)
         {
-            var settingsContents = JsonConvert.SerializeObject(item, Formatting.None);
+            var itemContents = JsonConvert.SerializeObject(item, Formatting.None);
             if (!Directory.Exists(HistoryFolderPath))
             {
                 Directory.CreateDirectory(HistoryFolderPath);
@@ -56,7 +56,7 @@ namespace Daltalio.Office.Shared.History.Service
             // The file name is the ticks followed by three random digits, for example
             // "637000000000000000" followed by "512.json".
             var filePath = String.Format(@"{0}\{1}{2}.json", HistoryFolderPath, item.Timestamp.Ticks, randomPart);
-            File.WriteAllText(filePath, settingsContents);
+            File.WriteAllText(filePath, itemContents);
         }
     }
 }

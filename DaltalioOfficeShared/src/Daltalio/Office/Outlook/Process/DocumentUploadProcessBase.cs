@@ -62,7 +62,7 @@ namespace Daltalio.Office.Outlook.Process
             {
                 return;
             }
-            DoSendAttachments(authentication, documents);
+            UploadDocuments(authentication, documents);
         }
 
 
@@ -71,7 +71,7 @@ namespace Daltalio.Office.Outlook.Process
         /// PDF creation. For example, with 2 documents the total is 6, and the second document
         /// reports 4, 5 and 6.
         /// </summary>
-        private void DoSendAttachments(EnsureAuthenticatedProcessResult authentication, IUploadDocument[] documents)
+        private void UploadDocuments(EnsureAuthenticatedProcessResult authentication, IUploadDocument[] documents)
         {
             var server = authentication.Settings.Server;
             var service = new DaltalioServiceClient(server.Url);
