@@ -87,7 +87,7 @@ namespace Daltalio.Office.Outlook
             {
                 // CurrentItem may be a non-mail item in an inspector; the cast then returns null
                 // and callers skip the action.
-                return (inspector as Inspector).CurrentItem as MailItem;
+                return inspector.CurrentItem as MailItem;
             }
 
             if (context is Explorer explorer)
@@ -205,9 +205,9 @@ namespace Daltalio.Office.Outlook
         /// Attachments is a COM collection; this enumerates it lazily, so ToArray at the call site
         /// takes the snapshot passed to the process.
         /// </summary>
-        private IEnumerable<global::Microsoft.Office.Interop.Outlook.Attachment> GetAttachments(Attachments attachments)
+        private IEnumerable<Attachment> GetAttachments(Attachments attachments)
         {
-            foreach (Microsoft.Office.Interop.Outlook.Attachment att in attachments)
+            foreach (Attachment att in attachments)
             {
                 yield return att;
             }
